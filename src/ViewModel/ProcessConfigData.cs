@@ -52,8 +52,8 @@ namespace Torrozo.Triton160.UI.ViewModel
                 // DelegateCommand<string> itself is skipped.
                 if (propertyInfo.PropertyType == typeof(ICommand))
                 {
-                    DelegateCommand<string> d = propertyInfo.GetValue(this, null) as DelegateCommand<string>;
-                    if (d != null) d.RaiseCanExecuteChanged();
+                    DelegateCommand<string> command = propertyInfo.GetValue(this, null) as DelegateCommand<string>;
+                    if (command != null) command.RaiseCanExecuteChanged();
                 }
             }
 
@@ -63,8 +63,8 @@ namespace Torrozo.Triton160.UI.ViewModel
                 InvokePropertyChanged(fieldInfo.Name);
                 if (fieldInfo.FieldType == typeof(ICommand))
                 {
-                    DelegateCommand<string> d = fieldInfo.GetValue(this) as DelegateCommand<string>;
-                    if (d != null) d.RaiseCanExecuteChanged();
+                    DelegateCommand<string> command = fieldInfo.GetValue(this) as DelegateCommand<string>;
+                    if (command != null) command.RaiseCanExecuteChanged();
                 }
             }
         }
